@@ -1,0 +1,9 @@
+namespace GlobaleDefinitionen
+{
+    /// <summary>
+    /// Marks the parameter classes of a search.
+    /// </summary>
+    public interface ISuchParameter
+    {
+    }
+}

@@ -36,7 +36,10 @@ namespace GlobaleDefinitionen.Backend
         {
             var dienste = new Dictionary<object, Type>
             {
-                { new ArtikelService(datenbestand), typeof(IArtikelService) }
+                { new ArtikelService(datenbestand), typeof(IArtikelService) },
+                { new BildService(datenbestand), typeof(IBildService) },
+                { new LieferantenService(datenbestand), typeof(ILieferantenService) },
+                { new ManuelleArtikelExportService(datenbestand), typeof(IManuelleArtikelExportService) }
             };
             var hosts = new List<ServiceHost>();
             foreach (var dienst in dienste)

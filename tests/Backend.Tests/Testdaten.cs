@@ -12,9 +12,14 @@ namespace Backend.Tests
         /// </summary>
         public static Datenbestand Kopie()
         {
+            return Datenbestand.Lade(KopiePfad());
+        }
+
+        public static string KopiePfad()
+        {
             var pfad = Path.GetTempFileName();
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Daten", "Datenbestand.xml"), pfad, true);
-            return Datenbestand.Lade(pfad);
+            return pfad;
         }
 
         /// <summary>

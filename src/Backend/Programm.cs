@@ -19,8 +19,13 @@ namespace GlobaleDefinitionen.Backend
             var einstellungen = ConfigurationManager.AppSettings;
             var pfad = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, einstellungen["Datenbestand"]);
             var datenbestand = Datenbestand.Lade(pfad);
+            var optionen = new Dictionary<WsOptionen, string>();
+            foreach (WsOptionen option in Enum.GetValues(typeof(WsOptionen)))
+            {
+                optionen[option] = einstellungen[option.ToString()];
+            }
 
-            foreach (var host in OeffneHosts(einstellungen["BasisAdresse"], datenbestand))
+            foreach (var host in OeffneHosts(einstellungen["BasisAdresse"], datenbestand, optionen))
             {
                 Console.WriteLine(host.BaseAddresses[0]);
             }
@@ -32,11 +37,12 @@ namespace GlobaleDefinitionen.Backend
         /// Opens a host at basisAdresse + class name, with a BasicHttpBinding endpoint for its
         /// contract, for each service.
         /// </summary>
-        public static List<ServiceHost> OeffneHosts(string basisAdresse, Datenbestand datenbestand)
+        public static List<ServiceHost> OeffneHosts(string basisAdresse, Datenbestand datenbestand, IDictionary<WsOptionen, string> optionen)
         {
             var dienste = new Dictionary<object, Type>
             {
                 { new ArtikelService(datenbestand), typeof(IArtikelService) },
+                { new BenutzerService(optionen), typeof(IBenutzerService) },
                 { new BildService(datenbestand), typeof(IBildService) },
                 { new LieferantenService(datenbestand), typeof(ILieferantenService) },
                 { new ManuelleArtikelExportService(datenbestand), typeof(IManuelleArtikelExportService) }

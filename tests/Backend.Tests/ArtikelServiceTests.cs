@@ -1,7 +1,6 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.ServiceModel;
 using GlobaleDefinitionen.Backend;
 using GlobaleDefinitionen.WebService;
@@ -104,12 +103,8 @@ namespace Backend.Tests
         [Fact]
         public void StartedHostsAnswerThroughAWcfClient()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
-            var hosts = Programm.OeffneHosts("http://localhost:" + port + "/", _daten);
+            var port = Testdaten.FreierPort();
+            var hosts = Programm.OeffneHosts("http://localhost:" + port + "/", _daten, new Dictionary<WsOptionen, string>());
             try
             {
                 var fabrik = new ChannelFactory<IArtikelService>(new BasicHttpBinding(), "http://localhost:" + port + "/ArtikelService");

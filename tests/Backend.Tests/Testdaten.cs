@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using GlobaleDefinitionen;
 using GlobaleDefinitionen.Backend;
 
@@ -20,6 +22,15 @@ namespace Backend.Tests
             var pfad = Path.GetTempFileName();
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Daten", "Datenbestand.xml"), pfad, true);
             return pfad;
+        }
+
+        public static int FreierPort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         /// <summary>

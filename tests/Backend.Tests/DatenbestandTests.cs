@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using GlobaleDefinitionen;
+using GlobaleDefinitionen.Backend;
 using Xunit;
 
 namespace Backend.Tests
@@ -21,11 +22,13 @@ namespace Backend.Tests
             Assert.False(daten.KundeBekannt("4012345000009", "1002"));
         }
 
-        private static int[] Treffer(Action<KatalogArtikelListenSuchParameter> setze)
+        private readonly Datenbestand _daten = Testdaten.Kopie();
+
+        private int[] Treffer(Action<KatalogArtikelListenSuchParameter> setze)
         {
             var suche = new KatalogArtikelListenSuchParameter { JzKz = -1 };
             setze(suche);
-            return Testdaten.Kopie().SucheArtikel(suche).Select(e => e.Schluessel.ArtikelKey).ToArray();
+            return _daten.SucheArtikel(suche).Select(e => e.Schluessel.ArtikelKey).ToArray();
         }
 
         [Fact]

@@ -175,9 +175,7 @@ namespace GlobaleDefinitionen
       if (ReferenceEquals(null, other)) return false;
       if (ReferenceEquals(this, other)) return true;
 
-      // Ausfuehrung is not part of this comparison, so two parameters that differ only in
-      // Ausfuehrung count as equal.
-      return string.Equals(KundenIln, other.KundenIln) && string.Equals(KundenNr, other.KundenNr) && string.Equals(BestNr, other.BestNr) && string.Equals(LiefHerstGln, other.LiefHerstGln) && string.Equals(CountryId, other.CountryId) && string.Equals(Warengruppe, other.Warengruppe) && string.Equals(Fedas, other.Fedas) && this.SaisonJahr == other.SaisonJahr && this.JzKz == other.JzKz && string.Equals(Katalog, other.Katalog) && string.Equals(KatalogExact, other.KatalogExact) && KundeHatEccVertrag.Equals(other.KundeHatEccVertrag) && Liefertermin.Equals(other.Liefertermin) && NosFaehig.Equals(other.NosFaehig) && Eanliste.IstGleich(other.Eanliste) && string.Equals(Modell, other.Modell) && KundenLieferantenErgaenzungNutzen.Equals(other.KundenLieferantenErgaenzungNutzen) && NurHerstellerSuche.Equals(other.NurHerstellerSuche) && KeineDoppletenArtikel.Equals(other.KeineDoppletenArtikel) && KundeIstSabu.Equals(other.KundeIstSabu) && KundeNutztBte.Equals(other.KundeNutztBte) && string.Equals(HandelsmarkenBez, other.HandelsmarkenBez) && string.Equals(Saisonbezeichnung, other.Saisonbezeichnung) && LetzteArtikelAenderung.Equals(other.LetzteArtikelAenderung);
+      return string.Equals(KundenIln, other.KundenIln) && string.Equals(KundenNr, other.KundenNr) && string.Equals(BestNr, other.BestNr) && string.Equals(LiefHerstGln, other.LiefHerstGln) && string.Equals(CountryId, other.CountryId) && string.Equals(Warengruppe, other.Warengruppe) && string.Equals(Fedas, other.Fedas) && this.SaisonJahr == other.SaisonJahr && this.JzKz == other.JzKz && string.Equals(Katalog, other.Katalog) && string.Equals(KatalogExact, other.KatalogExact) && KundeHatEccVertrag.Equals(other.KundeHatEccVertrag) && Liefertermin.Equals(other.Liefertermin) && NosFaehig.Equals(other.NosFaehig) && Eanliste.IstGleich(other.Eanliste) && string.Equals(Modell, other.Modell) && KundenLieferantenErgaenzungNutzen.Equals(other.KundenLieferantenErgaenzungNutzen) && NurHerstellerSuche.Equals(other.NurHerstellerSuche) && KeineDoppletenArtikel.Equals(other.KeineDoppletenArtikel) && KundeIstSabu.Equals(other.KundeIstSabu) && KundeNutztBte.Equals(other.KundeNutztBte) && string.Equals(HandelsmarkenBez, other.HandelsmarkenBez) && string.Equals(Saisonbezeichnung, other.Saisonbezeichnung) && LetzteArtikelAenderung.Equals(other.LetzteArtikelAenderung) && string.Equals(Ausfuehrung, other.Ausfuehrung);
     }
 
 
@@ -208,10 +206,7 @@ namespace GlobaleDefinitionen
         hashCode = (hashCode * 397) ^ KundeHatEccVertrag.GetHashCode();
         hashCode = (hashCode * 397) ^ Liefertermin.GetHashCode();
         hashCode = (hashCode * 397) ^ NosFaehig.GetHashCode();
-        // The array hash is taken by reference, so two parameters whose lists hold the same
-        // content can still hash differently while Equals reports them equal. That matters when
-        // these objects are used as dictionary or cache keys.
-        hashCode = (hashCode * 397) ^ (Eanliste != null ? Eanliste.GetHashCode() : 0);
+        hashCode = (hashCode * 397) ^ Eanliste.InhaltsHash();
         hashCode = (hashCode * 397) ^ (Modell != null ? Modell.GetHashCode() : 0);
         hashCode = (hashCode * 397) ^ KundenLieferantenErgaenzungNutzen.GetHashCode();
         hashCode = (hashCode * 397) ^ NurHerstellerSuche.GetHashCode();

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Runtime.Serialization;
+using GlobaleDefinitionen.Extensions;
 using GlobaleDefinitionen.WebService;
 
 namespace GlobaleDefinitionen
@@ -269,9 +270,7 @@ namespace GlobaleDefinitionen
         hashCode = (hashCode * 397) ^ KundeHatEccVertrag.GetHashCode();
         hashCode = (hashCode * 397) ^ Liefertermin.GetHashCode();
         hashCode = (hashCode * 397) ^ NosFaehig.GetHashCode();
-        // The array hash is by reference while Equals compares the contents. Two equal parameters
-        // therefore usually get different hashes, which breaks lookups in hash-based collections.
-        hashCode = (hashCode * 397) ^ (Eanliste != null ? Eanliste.GetHashCode() : 0);
+        hashCode = (hashCode * 397) ^ Eanliste.InhaltsHash();
         hashCode = (hashCode * 397) ^ (Modell != null ? Modell.GetHashCode() : 0);
         hashCode = (hashCode * 397) ^ KundeIstSabu.GetHashCode();
         hashCode = (hashCode * 397) ^ KundeNutztBte.GetHashCode();

@@ -45,9 +45,7 @@ namespace GlobaleDefinitionen.WebService
     {
       unchecked
       {
-        // The list hash is taken by reference, so two results with equal list contents can hash
-        // differently.
-        int hashCode = (this.AuswahlArtikelListe != null ? this.AuswahlArtikelListe.GetHashCode() : 0);
+        int hashCode = this.AuswahlArtikelListe.InhaltsHash();
         hashCode = (hashCode * 397) ^ (KatalogArtikel != null ? KatalogArtikel.GetHashCode() : 0);
         hashCode = (hashCode * 397) ^ KeinDatenGefunden.GetHashCode();
         hashCode = (hashCode * 397) ^ KundeNichtErlaubt.GetHashCode();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
+using GlobaleDefinitionen.Extensions;
 
 namespace GlobaleDefinitionen.WebService
 {
@@ -58,7 +59,7 @@ namespace GlobaleDefinitionen.WebService
         /// <summary>
         /// Two articles are equal when all scalar fields match and each list holds the same
         /// elements in either direction, regardless of order. Duplicates are not counted, so [a, a,
-        /// b] equals [a, b]. A null list on either side throws when it is compared.
+        /// b] equals [a, b]. A null list counts as empty.
         /// </summary>
         public bool Equals(KatalogArtikel other)
         {
@@ -72,7 +73,7 @@ namespace GlobaleDefinitionen.WebService
             }
             // List elements are matched with Contains, which uses each element type's Equals.
             // Element types without an override compare by reference.
-            return string.Equals(LieferantenBestellNr, other.LieferantenBestellNr) && string.Equals(Ausfuehrung, other.Ausfuehrung) && string.Equals(HerstellerBestellNr, other.HerstellerBestellNr) && string.Equals(Model, other.Model) && string.Equals(Warengruppe, other.Warengruppe) && string.Equals(Fedas, other.Fedas) && string.Equals(FedasGg, other.FedasGg) && string.Equals(LieferantenGln, other.LieferantenGln) && string.Equals(HerstellerGln, other.HerstellerGln) && Equals(Katalog, other.Katalog) && Eigenschaften.All(other.Eigenschaften.Contains) && other.Eigenschaften.All(Eigenschaften.Contains) && Equals(MwSt, other.MwSt) && Groessen.All(other.Groessen.Contains) && other.Groessen.All(Groessen.Contains) && Preise.All(other.Preise.Contains) && other.Preise.All(Preise.Contains) && Sortimente.All(other.Sortimente.Contains) && other.Sortimente.All(Sortimente.Contains) && Equals(Bild, other.Bild) && string.Equals(GroessenGang, other.GroessenGang) && string.Equals(Ean, other.Ean) && string.Equals(ExakteEigenschaften, other.ExakteEigenschaften);
+            return string.Equals(LieferantenBestellNr, other.LieferantenBestellNr) && string.Equals(Ausfuehrung, other.Ausfuehrung) && string.Equals(HerstellerBestellNr, other.HerstellerBestellNr) && string.Equals(Model, other.Model) && string.Equals(Warengruppe, other.Warengruppe) && string.Equals(Fedas, other.Fedas) && string.Equals(FedasGg, other.FedasGg) && string.Equals(LieferantenGln, other.LieferantenGln) && string.Equals(HerstellerGln, other.HerstellerGln) && Equals(Katalog, other.Katalog) && Eigenschaften.EnthaeltGleiche(other.Eigenschaften) && Equals(MwSt, other.MwSt) && Groessen.EnthaeltGleiche(other.Groessen) && Preise.EnthaeltGleiche(other.Preise) && Sortimente.EnthaeltGleiche(other.Sortimente) && Equals(Bild, other.Bild) && string.Equals(GroessenGang, other.GroessenGang) && string.Equals(Ean, other.Ean) && string.Equals(ExakteEigenschaften, other.ExakteEigenschaften);
         }
 
         public override bool Equals(object obj)
@@ -93,8 +94,8 @@ namespace GlobaleDefinitionen.WebService
         }
 
         /// <summary>
-        /// List fields add the list instance's own hash, so two articles that Equals reports as
-        /// equal can still hash differently.
+        /// List fields add the hash of their distinct elements, so articles that Equals reports as
+        /// equal hash alike.
         /// </summary>
         public override int GetHashCode()
         {
@@ -110,11 +111,11 @@ namespace GlobaleDefinitionen.WebService
             hashCode = (hashCode * 397) ^ (LieferantenGln != null ? LieferantenGln.GetHashCode() : 0);
             hashCode = (hashCode * 397) ^ (HerstellerGln != null ? HerstellerGln.GetHashCode() : 0);
             hashCode = (hashCode * 397) ^ (Katalog != null ? Katalog.GetHashCode() : 0);
-            hashCode = (hashCode * 397) ^ (Eigenschaften != null ? Eigenschaften.GetHashCode() : 0);
+            hashCode = (hashCode * 397) ^ Eigenschaften.MengenHash();
             hashCode = (hashCode * 397) ^ (MwSt != null ? MwSt.GetHashCode() : 0);
-            hashCode = (hashCode * 397) ^ (Groessen != null ? Groessen.GetHashCode() : 0);
-            hashCode = (hashCode * 397) ^ (Preise != null ? Preise.GetHashCode() : 0);
-            hashCode = (hashCode * 397) ^ (Sortimente != null ? Sortimente.GetHashCode() : 0);
+            hashCode = (hashCode * 397) ^ Groessen.MengenHash();
+            hashCode = (hashCode * 397) ^ Preise.MengenHash();
+            hashCode = (hashCode * 397) ^ Sortimente.MengenHash();
             hashCode = (hashCode * 397) ^ (Bild != null ? Bild.GetHashCode() : 0);
             hashCode = (hashCode * 397) ^ (GroessenGang != null ? GroessenGang.GetHashCode() : 0);
             hashCode = (hashCode * 397) ^ (Ean != null ? Ean.GetHashCode() : 0);

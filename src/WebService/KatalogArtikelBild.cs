@@ -1,4 +1,5 @@
 using System.Runtime.Serialization;
+using GlobaleDefinitionen.Extensions;
 
 namespace GlobaleDefinitionen.WebService
 {
@@ -14,12 +15,11 @@ namespace GlobaleDefinitionen.WebService
         public byte[] Bild { get; set; }
 
         /// <summary>
-        /// Bild is compared with object.Equals, which compares array references and not contents.
-        /// Two images with identical bytes are equal only if they share the same array.
+        /// Bild is compared byte by byte, so two images with identical bytes are equal.
         /// </summary>
         protected bool Equals(KatalogArtikelBild other)
         {
-            return string.Equals(Name, other.Name) && Equals(Bild, other.Bild);
+            return string.Equals(Name, other.Name) && Bild.IstGleich(other.Bild);
         }
 
         public override bool Equals(object obj)
@@ -41,9 +41,7 @@ namespace GlobaleDefinitionen.WebService
 
         public override int GetHashCode()
         {
-            // The array's hash is its reference hash, in line with the reference comparison in
-            // Equals.
-            return ((Name != null ? Name.GetHashCode() : 0) * 397) ^ (Bild != null ? Bild.GetHashCode() : 0);
+            return ((Name != null ? Name.GetHashCode() : 0) * 397) ^ Bild.InhaltsHash();
         }
     }
 }

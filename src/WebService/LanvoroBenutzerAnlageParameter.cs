@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
+using GlobaleDefinitionen.Extensions;
 
 
 namespace GlobaleDefinitionen.WebService
@@ -93,7 +94,7 @@ namespace GlobaleDefinitionen.WebService
                 // instead of throwing.
                 hashCode = (hashCode*397) ^ (KundenNr != null ? KundenNr.GetHashCode() : 0);
                 hashCode = (hashCode*397) ^ (KundenMitg != null ? KundenMitg.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Benutzer != null ? Benutzer.GetHashCode() : 0);
+                hashCode = (hashCode*397) ^ Benutzer.MengenHash();
                 return hashCode;
             }
         }

@@ -74,6 +74,19 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void EqualResultsAndArticlesHashAlike()
+        {
+            var ergebnis = _dienst.HoleArtikelSucheErgebnisFuer(Testdaten.Suche(p => p.Modell = "Runner"));
+            Assert.Single(new HashSet<ArtikelSucheErgebnis> { ergebnis, new ArtikelSucheErgebnis { AuswahlArtikelListe = ergebnis.AuswahlArtikelListe.ToList(), KatalogArtikel = ergebnis.KatalogArtikel } });
+
+            var groesse = new KatalogArtikelGroesse { Ean = "4001000001011" };
+            var ohneListen = new KatalogArtikel { Model = "Runner", Groessen = new List<KatalogArtikelGroesse> { groesse } };
+            var mitListen = new KatalogArtikel { Model = "Runner", Groessen = new List<KatalogArtikelGroesse> { groesse, groesse }, Eigenschaften = new List<KatalogArtikelEigenschaft>() };
+            Assert.Single(new HashSet<KatalogArtikel> { ohneListen, mitListen });
+            Assert.NotEqual(ohneListen, ergebnis.KatalogArtikel);
+        }
+
+        [Fact]
         public void ChangedKeysSinceADate()
         {
             Assert.Equal(new[] { 102, 201 }, _dienst.HoleGeaenderteKatalogArtikel("4012345000009", "1001", "2026-11-01").Select(s => s.ArtikelKey));

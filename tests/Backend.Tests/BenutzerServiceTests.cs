@@ -48,6 +48,13 @@ namespace Backend.Tests
             Assert.False(Dienst("http://localhost:" + Testdaten.FreierPort() + "/", "geheim").LegeBenutzerFuerLanvoroAn(Anlage("emil")).Single().Status);
         }
 
+        [Fact]
+        public void EqualAccountListsHashAlike()
+        {
+            Assert.Single(new HashSet<LanvoroBenutzerAnlageParameter> { Anlage("anna", "ben"), Anlage("ben", "anna", "ben") });
+            Assert.Single(new HashSet<LanvoroBenutzerAnlageParameter> { Anlage(), new LanvoroBenutzerAnlageParameter { KundenIln = "4012345000009", KundenNr = "1001" } });
+        }
+
         private static bool _Erreichbar(int port)
         {
             try

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using GlobaleDefinitionen;
 using Xunit;
 
@@ -48,7 +49,7 @@ namespace Backend.Tests
                 Warengruppe = "W", Fedas = "F", SaisonJahr = 2026, JzKz = 2, Katalog = "K", KatalogExact = "KE",
                 KundeHatEccVertrag = true, Liefertermin = new DateTime(2026, 12, 1), NosFaehig = true, Eanliste = new[] { "E1" },
                 Modell = "M", KundeIstSabu = true, KundeNutztBte = true, HandelsmarkenBez = "H", Saisonbezeichnung = "S",
-                LetzteArtikelAenderung = new DateTime(2026, 11, 1), NurHerstellerSuche = true
+                LetzteArtikelAenderung = new DateTime(2026, 11, 1), Ausfuehrung = "A", NurHerstellerSuche = true
             };
             var suche = new KatalogArtikelListenSuchParameter { NurHerstellerSuche = true };
 
@@ -61,6 +62,18 @@ namespace Backend.Tests
             ws.Eanliste = null;
             suche.UbernehmeAus(ws);
             Assert.Equal(new[] { "E1" }, suche.Eanliste);
+        }
+
+        [Fact]
+        public void EqualParametersHashAlikeAndAusfuehrungCounts()
+        {
+            var suche = new KatalogArtikelListenSuchParameter { Eanliste = new[] { "E1" } };
+            var gleich = new KatalogArtikelListenSuchParameter { Eanliste = new[] { "E1" } };
+            Assert.Single(new HashSet<KatalogArtikelListenSuchParameter> { suche, gleich });
+            Assert.Single(new HashSet<WsArtikelListenSuchParameter> { Testdaten.Suche(p => p.Eanliste = new[] { "E1" }), Testdaten.Suche(p => p.Eanliste = new[] { "E1" }) });
+
+            gleich.Ausfuehrung = "weiss";
+            Assert.NotEqual(suche, gleich);
         }
     }
 }

@@ -33,7 +33,7 @@ namespace Implementationen.WebService
         /// </summary>
         private bool _LegeAn(LanvoroBenutzerAnlage benutzer)
         {
-            var anfrage = (HttpWebRequest)WebRequest.Create(_optionen[WsOptionen.LanvoroBasisUrl] + "benutzer");
+            var anfrage = WebRequest.Create(_optionen[WsOptionen.LanvoroBasisUrl] + "benutzer");
             anfrage.Method = "POST";
             anfrage.ContentType = "application/json";
             anfrage.Headers["AccessKey"] = _optionen[WsOptionen.LanvoroAccessKey];

@@ -313,9 +313,7 @@ namespace GlobaleDefinitionen
 
       // Compares the lists position by position with ordinal string comparison. The lengths were
       // already checked to match, so the index always stays in range.
-      bool uneinheitlich = listeorg.Where((t, i) => !string.Equals(t, listekopie[i])).Any();
-
-      return !uneinheitlich;
+      return !listeorg.Where((t, i) => !string.Equals(t, listekopie[i])).Any();
     }
   }
 }
